@@ -2,9 +2,8 @@ using UnityEngine;
 
 public class FPSController : MonoBehaviour
 {
-    // Turns the player: yaw by aim.x and pitch by -aim.y degrees.
     public void Aim(Vector2 aim)
     {
-        transform.eulerAngles += new Vector3(-aim.y, aim.x, 0);
+        transform.eulerAngles += new Vector3(-aim[1], aim[0], 0);
     }
 }

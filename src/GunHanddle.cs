@@ -4,9 +4,8 @@ public class GunHanddle : MonoBehaviour
 {
     public GameObject[] guns;
     public Camera sniperCamera;
-    public int bullets;
+    public int bullets = 30;
     private int gunIndex;
-    // Zoom swaps the camera's field of view with this one: the scope's, then the one to restore.
     private float otherFieldOfView = 15;
 
     public void SwitchGun()
@@ -19,9 +18,7 @@ public class GunHanddle : MonoBehaviour
     public void Shoot()
     {
         if (bullets > 0)
-        {
             bullets--;
-        }
     }
 
     public void Zoom()

@@ -8,12 +8,8 @@ public class TouchScreenVal
     public Vector2 OnDragDirection(bool normalize)
     {
         foreach (Touch touch in Input.touches)
-        {
             if (AreaTouch.Contains(touch.position))
-            {
                 return normalize ? touch.deltaPosition.normalized : touch.deltaPosition;
-            }
-        }
         return new Vector2();
     }
 }

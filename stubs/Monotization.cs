@@ -1,5 +1,4 @@
-// A plain stand-in for the ad service behind Monotization: one interstitial is loaded at a time, and
-// showing it uses it up.
+// A plain stand-in for the ad service: one ad loaded at a time.
 public static class Monotization
 {
     static bool loaded;
