@@ -1,4 +1,4 @@
-// A plain stand-in for the ad service: one ad loaded at a time.
+// A plain stand-in for the ad service.
 public static class Monotization
 {
     static bool loaded;

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: the members that the game calls.
+// A plain stand-in for the Unity engine.
 global using Vector2 = System.Numerics.Vector2;
 global using Vector3 = System.Numerics.Vector3;
 global using Rect = System.Drawing.RectangleF;

@@ -36,12 +36,18 @@ public class GameTests
     {
         Main();
         Engine.Frame(1);
-        input.ShootButtonClick();
-        input.AimButtonClick();
-        input.switchgun();
         Assert.StartsWith("1 : 29, view turned <29.5, 59, 0>", $"{output}");
         Assert.EndsWith("0>\nAn ad was shown\n", $"{output}");
         Assert.Equal((90, 0, false, 60), ((int)Time.time, Time.timeScale, timer.IngamePanel.activeSelf, Application.targetFrameRate));
+    }
+
+    [Fact]
+    public void GunButtons()
+    {
+        ui.BtnController("TouchPlay");
+        input.ShootButtonClick();
+        input.AimButtonClick();
+        input.switchgun();
         Assert.Equal((29, 15, true), (gun.bullets, gun.sniperCamera.fieldOfView, gun.guns[1].activeSelf));
     }
 
