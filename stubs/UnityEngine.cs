@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-public static class Vectors
+public static class Extensions
 {
     extension(Vector2 vector)
     {
@@ -63,23 +63,14 @@ public class GameObject
     }
 }
 
-public class Transform { public Vector3 position, eulerAngles; }
-public class Camera : Component { public float fieldOfView = 60; }
-
-public class Animator : Component
-{
-    public Dictionary<string, bool> values = [];
-    public void SetBool(string name, bool value) => values[name] = value;
-}
-
 public class Component
 {
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
     public T GetComponent<T>() => gameObject.GetComponent<T>();
-    internal void Call(string name) => GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
     bool started;
     List<(float time, string name)> invokes = [];
+    internal void Call(string name) => GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
     public void Invoke(string name, float delay) => invokes.Add((Time.time + delay, name));
     public void CancelInvoke() => invokes.Clear();
 
@@ -93,6 +84,15 @@ public class Component
             if (invokes.Remove(due))
                 Call(due.name);
     }
+}
+
+public class Transform { public Vector3 position, eulerAngles; }
+public class Camera : Component { public float fieldOfView = 60; }
+
+public class Animator : Component
+{
+    public Dictionary<string, bool> values = [];
+    public void SetBool(string name, bool value) => values[name] = value;
 }
 
 public class MonoBehaviour : Component;
