@@ -5,7 +5,7 @@ public class TimeController : MonoBehaviour
 {
     public int min;
     public float sec;
-    private int seceonds;
+    private int seconds;
     public int levelNumber;
     public int time;
     public Text timeText;
@@ -27,7 +27,7 @@ public class TimeController : MonoBehaviour
     {
        
             sec -= Time.deltaTime;
-            seceonds = ((int)sec);
+            seconds = (int)sec;
             if (min >= 0 && sec < 0)
             {
                 min--;
@@ -37,7 +37,7 @@ public class TimeController : MonoBehaviour
             }
             if (min >= 0)
             {
-                timeText.text =  ""+ min +" : "+ seceonds;
+                timeText.text =  ""+ min +" : "+ seconds;
             }
             if (min < 0)
             {
