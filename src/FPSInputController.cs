@@ -34,7 +34,7 @@ public class FPSInputController : MonoBehaviour
     
     void Update()
     {
-        Vector2 moveTouch = touchAim.OnDragDirection(true);
+        touchAim.OnDragDirection(true);
         // Aim takes the joystick offset scaled by TouchSensMult, so an offset of (20, -10) becomes
         // (1, -0.5).
         FPSmotor.Aim(joystick.offset * TouchSensMult);
