@@ -26,6 +26,7 @@ public static class Game
         gun = player.AddComponent<GunHanddle>();
         gun.guns = [new GameObject(), Hidden()];
         gun.sniperCamera = player.AddComponent<Camera>();
+        player.AddComponent<FPSController>();
         input = player.AddComponent<FPSInputController>();
         input.touchAim = new();
         input.joystick = player.AddComponent<Joystick>();

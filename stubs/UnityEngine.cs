@@ -49,14 +49,9 @@ public class GameObject
     public GameObject() => Engine.objects.Add(this);
     public void SetActive(bool value) => activeSelf = value;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-    public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-
-    public Component AddComponent(Type type)
+    public T AddComponent<T>() where T : Component, new()
     {
-        foreach (var required in type.GetCustomAttributes<RequireComponent>())
-            AddComponent(required.type);
-        var component = (Component)Activator.CreateInstance(type);
-        component.gameObject = this;
+        var component = new T { gameObject = this };
         components.Add(component);
         component.Call("Awake");
         return component;
@@ -68,6 +63,7 @@ public class Component
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
     public T GetComponent<T>() => gameObject.GetComponent<T>();
+    public bool enabled = true;
     bool started;
     List<(float time, string name)> invokes = [];
     internal void Call(string name) => GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
@@ -79,7 +75,8 @@ public class Component
         if (!started)
             Call("Start");
         started = true;
-        Call("Update");
+        if (enabled)
+            Call("Update");
         foreach (var due in invokes.Where(i => i.time <= Time.time).ToList())
             if (invokes.Remove(due))
                 Call(due.name);
@@ -119,11 +116,10 @@ namespace UnityEngine.AI
 public class NavMeshAgent : MonoBehaviour
 {
     public Vector3 destination;
-    public float speed = 3.5f;
 
     void Update()
     {
-        float distance = Vector3.Distance(transform.position, destination), step = speed * Time.deltaTime;
+        float distance = Vector3.Distance(transform.position, destination), step = 3.5f * Time.deltaTime;
         transform.position = distance <= step ? destination : Vector3.Lerp(transform.position, destination, step / distance);
     }
 }
