@@ -48,6 +48,7 @@ public class TimeController : MonoBehaviour
                 IngamePanel.SetActive(false);
                
                 Monotization.ShowAds();
+                enabled = false;
             }
           
         }

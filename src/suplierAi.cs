@@ -38,6 +38,9 @@ public class suplierAi : MonoBehaviour
     void changeTarget()
     {
         agent.destination = bussinesman.position;
+        anim.SetBool("walk", true);
+        anim.SetBool("idel", false);
+        enabled = false;
         // Drops the calls still queued, so the agent is retargeted once.
         CancelInvoke();
 

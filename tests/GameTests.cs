@@ -35,6 +35,7 @@ public class GameTests
     public void PlayThroughTheLevel()
     {
         Main();
+        Monotization.LoadAds();
         Engine.Frame(1);
         Assert.StartsWith("1 : 29, view turned <29.5, 59, 0>", $"{output}");
         Assert.EndsWith("0>\nAn ad was shown\n", $"{output}");
@@ -59,6 +60,7 @@ public class GameTests
             Engine.Frame(1);
         Assert.Equal((true, supplier.prisioner.position), (supplier.GetComponent<Animator>().values["idel"], supplier.transform.position));
         Engine.Frame(1);
-        Assert.Equal(supplier.bussinesman.position, supplier.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+        Engine.Frame(0.5f);
+        Assert.Equal((8.25f, true), (supplier.transform.position.X, supplier.GetComponent<Animator>().values["walk"]));
     }
 }
