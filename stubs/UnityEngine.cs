@@ -49,6 +49,7 @@ public class GameObject
     public GameObject() => Engine.objects.Add(this);
     public void SetActive(bool value) => activeSelf = value;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+
     public T AddComponent<T>() where T : Component, new()
     {
         var component = new T { gameObject = this };
